@@ -1,0 +1,33 @@
+using UnityEngine;
+
+[System.Serializable]
+public class triggerTemple2 : MonoBehaviour
+{
+	public GameObject Archer1 ;
+	public GameObject Archer2 ;
+
+	public virtual void  Start (){
+	}
+	
+	public virtual void  Update (){
+	}
+	
+	/// <summary>
+	/// Fires on enemy archers reaching this zone, not the player. It swaps the matching archer from
+	/// patrolling to attack AI. Both fields must be assigned.
+	/// </summary>
+	public virtual void  OnTriggerEnter ( Collider  other  ){
+
+		if(other.gameObject.name == "EnemyArcher1" ||other.gameObject.name == "EnemyArcher3")
+		{
+			Archer1.GetComponent<PatrolBehaviornew>().enabled = false;
+			Archer1.GetComponent<ArcherEnemyAI>().enabled = true;
+
+		}
+		if(other.gameObject.name == "EnemyArcher2" ||other.gameObject.name == "EnemyArcher4")
+		{
+			Archer2.GetComponent<PatrolBehaviornew>().enabled = false;
+			Archer2.GetComponent<ArcherEnemyAI>().enabled = true;	
+		}
+	}
+}
