@@ -31,6 +31,27 @@ public enum PatrolBehaviorStated
 	MovingToNextPatrolPoint,
 	WaitingForNextMove,
 }
+/// <summary>
+/// Bows by their store index (Store.x on the bows tab): Walther is Killer Wave, Superior is Air
+/// Splitter, Mega is Instant Destructor.
+/// </summary>
+public enum BowNo
+{
+	Walther = 1,
+	Superior = 2,
+	Mega = 3,
+}
+
+/// <summary>
+/// Arrows by their store index (Store.x on the arrows tab): InstantDestructor is Splinter, FireHawk is
+/// Striker.
+/// </summary>
+public enum ArrowNo
+{
+	InstantDestructor = 4,
+	FireHawk = 5,
+}
+
 [System.Serializable]
 public enum AIStatus{
 	idle ,
@@ -74,4 +95,11 @@ public enum ControlState
 	ZoomingCamera,
 	RotatingCamera,
 	WaitingForNoFingers
+}
+
+/// <summary>
+/// An animal's or enemy's patrol; the scripts here only switch it on and off.
+/// </summary>
+public class PatrolBehaviornew : MonoBehaviour
+{
 }
