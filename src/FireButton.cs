@@ -1101,32 +1101,32 @@ public class FireButton : MonoBehaviour {
 							StatsControl.noOfArrows--;
 							StatsControl.noOfArrows0--;
 							StatsControl.noOfArrows = StatsControl.noOfArrows0;
-							PlayerPrefs.SetInt("noOfArrows00",StatsControl.noOfArrows0);
+							PlayerPrefs.SetInt("noOfArrows0",StatsControl.noOfArrows0);
 						}
 						else if(PlayerPrefs.GetInt("ArrowPick") == 1){
 							StatsControl.noOfArrows1--;
 							StatsControl.noOfArrows = StatsControl.noOfArrows1;
-							PlayerPrefs.SetInt("noOfArrows11",StatsControl.noOfArrows1);
+							PlayerPrefs.SetInt("noOfArrows1",StatsControl.noOfArrows1);
 						}
 						else if(PlayerPrefs.GetInt("ArrowPick") == 2){
 							StatsControl.noOfArrows2--;
 							StatsControl.noOfArrows = StatsControl.noOfArrows2;
-							PlayerPrefs.SetInt("noOfArrows22",StatsControl.noOfArrows2);
+							PlayerPrefs.SetInt("noOfArrows2",StatsControl.noOfArrows2);
 						}
 						else if(PlayerPrefs.GetInt("ArrowPick") == 3){
 							StatsControl.noOfArrows3--;
 							StatsControl.noOfArrows = StatsControl.noOfArrows3;
-							PlayerPrefs.SetInt("noOfArrows33",StatsControl.noOfArrows3);
+							PlayerPrefs.SetInt("noOfArrows3",StatsControl.noOfArrows3);
 						}
 						else if(PlayerPrefs.GetInt("ArrowPick") == 4){
 							StatsControl.noOfArrows4--;
 							StatsControl.noOfArrows = StatsControl.noOfArrows4;
-							PlayerPrefs.SetInt("noOfArrows44",StatsControl.noOfArrows4);
+							PlayerPrefs.SetInt("noOfArrows4",StatsControl.noOfArrows4);
 						}
 						else if(PlayerPrefs.GetInt("ArrowPick") == 5){
 							StatsControl.noOfArrows5--;
 							StatsControl.noOfArrows = StatsControl.noOfArrows5;
-							PlayerPrefs.SetInt("noOfArrows55",StatsControl.noOfArrows5);
+							PlayerPrefs.SetInt("noOfArrows5",StatsControl.noOfArrows5);
 						}
 						// A fire arrow is spent only while fire-arrow stock remains. At zero the
 						// fire-arrow mode is switched off on this shot instead.
