@@ -13,8 +13,17 @@ static class Play
 {
 	public static StringWriter Output;
 
+	static readonly string SavePath = Path.Combine(Path.GetTempPath(), "archery-tests-playerprefs.txt");
+
 	// The scripts' statics start as in a new program; the save holds "key=value" lines.
 	public static Session Start(int level, params string[] save)
+	{
+		File.WriteAllLines(SavePath, save);
+		return Again(level);
+	}
+
+	// A new run of the program on the save that the last run left.
+	public static Session Again(int level)
 	{
 		foreach (Type t in typeof(LiveMenu).Assembly.GetTypes())
 		{
@@ -22,9 +31,7 @@ static class Play
 				if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
 			t.TypeInitializer?.Invoke(null, null);
 		}
-		string path = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".txt");
-		File.WriteAllLines(path, save);
-		Environment.SetEnvironmentVariable("PLAYERPREFS_PATH", path);
+		Environment.SetEnvironmentVariable("PLAYERPREFS_PATH", SavePath);
 		Application.platform = RuntimePlatform.Android;
 		Console.SetOut(Output = new StringWriter());
 		return new Session(level);
@@ -37,8 +44,8 @@ static class Play
 		return s;
 	}
 
-	public static GameObject Obj(string name) { return Host.Objects.First(g => g.name == name); }
-	public static bool Shown(string name) { return Obj(name).activeInHierarchy; }
+	public static GameObject Obj(string name) { return Host.Objects.FirstOrDefault(g => g.name == name); }
+	public static bool Shown(string name) { return Obj(name)?.activeInHierarchy == true; }
 	public static T Get<T>(string name) where T : Component { return Obj(name).GetComponent<T>(); }
 	public static string Label(string name) { return Get<Text>(name).text; }
 	public static string Pref(string key) { return Host.Prefs.FirstOrDefault(kv => kv.Key == key).Value; }
