@@ -15,7 +15,7 @@ public class WorldTests
 		Assert.False(Get<CapsuleCollider>("ArcherPlayer").enabled);
 		Assert.False(Get<PlayerRelativeControl>("Player").enabled);
 		Assert.True(Get<FireButton>("fireBtn").enabled);
-		s.Run("wait 0.1");
+		s.Run("wait 0.15");
 		Assert.False(Get<FireButton>("fireBtn").enabled);
 		s.Run("tap 200 200");
 		Assert.True(Obj("ArcherPlayer").animation.IsPlaying("shoot"));

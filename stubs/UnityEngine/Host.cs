@@ -32,6 +32,7 @@ namespace UnityEngine
 		{
 			Clear();
 			exceptions.Clear();
+			now = 0;
 			LevelLoaded = null;
 			quit = false;
 			Time.timeScale = 1;
