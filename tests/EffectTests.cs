@@ -43,8 +43,8 @@ public class EffectTests
 	[Fact]
 	public void SceneEffectsFollowTheArcherAndTheScene()
 	{
-		Session s = Start(3).Run("add Blood instaBlood", "add Pointer lookAtEnemyArrow", "move Pointer 0 0 -5", "add Rider horsePlayerAnimSet", "add Limit Rigidbody rotationlimit", "add Display canvasCamSet", "wait 0.1");
-		Assert.True(Vector3.Dot(Obj("Pointer").transform.rotation * Vector3.forward, Vector3.forward) > 0.99f);
+		Session s = Start(3).Run("add Blood instaBlood", "add Pointer lookAtEnemyArrow", "move Pointer 5 0 0", "add Rider horsePlayerAnimSet", "add Limit Rigidbody rotationlimit", "add Display canvasCamSet", "wait 0.1");
+		Assert.True(Vector3.Dot(Obj("Pointer").transform.rotation * Vector3.forward, -Vector3.right) > 0.99f);
 		Assert.True(Get<Rigidbody>("Limit").freezeRotation);
 		rotationlimit.rotationX = 30;
 		rotationlimit.rotationY = -370;

@@ -40,11 +40,19 @@ public class EnemyTests
 		Assert.True(Obj("ArcherEnemy").animation.IsPlaying("ARCH_Run"));
 		s.Run("wait 4");
 		Assert.True(!Get<PatrolBehaviornew>("ArcherEnemy").enabled && Get<ArcherEnemyAI>("ArcherEnemy").enabled);
-		Obj("Switch").animation.Play("ARCH_Dying");
-		s.Run("wait 0.1");
-		Obj("Switch").animation.Stop();
-		s.Run("wait 9");
-		Assert.True(Get<ArcherEnemyAI>("ArcherEnemy").enabled);
+		s.Run("wait 8");
+		Assert.True(Get<PatrolBehaviornew>("ArcherEnemy").enabled);
+		foreach (string turn in new[] { "ReverseScriptSwitch", "ScriptSwitch" })
+		{
+			s.Run("click Switch." + turn);
+			bool patrol = Get<PatrolBehaviornew>("ArcherEnemy").enabled;
+			Obj("Switch").animation.Play("ARCH_Dying");
+			s.Run("wait 0.1");
+			Obj("Switch").animation.Stop();
+			s.Run("wait 9");
+			Assert.Equal(patrol, Get<PatrolBehaviornew>("ArcherEnemy").enabled);
+			Assert.NotEqual(patrol, Get<ArcherEnemyAI>("ArcherEnemy").enabled);
+		}
 	}
 
 	[Fact]

@@ -9,7 +9,9 @@ public class MenuTests
 	[Fact]
 	public void MenuStartNormalisesKeysAndSoundSwitchesTheMusic()
 	{
-		Session s = Menu("noOfArrowss=10").Run("add GameMusic GameMusic", "add Radio gameMusicSet", "wait 0.1");
+		Session s = Menu("noOfArrowss=10").Run("add GameMusic GameMusic", "add Radio gameMusicSet");
+		Get<AudioSource>("GameMusic").volume = 0.5f;
+		s.Run("wait 0.1");
 		Assert.Equal("True", Pref("MusicOn"));
 		Assert.Equal("True", Pref("SoundOn"));
 		Assert.Equal("false", Pref("HuntingMode"));
@@ -33,6 +35,8 @@ public class MenuTests
 		Assert.True(Shown("MusicButton"));
 		Assert.True(Shown("SoundButton"));
 		Assert.True(Get<AudioSource>("Radio").enabled);
+		Start(3).Run("add GameMusic GameMusic", "wait 0.1");
+		Assert.Equal(0.2f, Get<AudioSource>("GameMusic").volume);
 	}
 
 	[Theory]
