@@ -129,7 +129,7 @@ public class Session
 		if (c.GetType().Assembly != Game) return;
 		foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
 		{
-			if (f.IsNotSerialized || f.GetValue(c) != null) continue;
+			if ((f.Attributes & FieldAttributes.NotSerialized) != 0 || f.GetValue(c) != null) continue;
 			object v = Special(c, f) ?? Value(f.Name, f.FieldType, added);
 			if (v != null) f.SetValue(c, v);
 		}
@@ -198,9 +198,20 @@ public class Session
 		GameObject g = Need(target.Substring(0, dot));
 		if (g == null) return;
 		string method = target.Substring(dot + 1);
-		Component c = g.GetComponents().FirstOrDefault(x => x.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.Instance, null, Type.EmptyTypes, null) != null);
+		Component c = g.GetComponents().FirstOrDefault(x => x is MonoBehaviour && x.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.Instance, null, Type.EmptyTypes, null) != null);
 		if (c == null) { Console.WriteLine("no method " + method + " on " + g.name); return; }
-		Host.Step(Frame, () => c.GetType().GetMethod(method, Type.EmptyTypes).Invoke(c, null));
+		Host.Step(Frame, () => Guarded(target, () => Host.Call((MonoBehaviour)c, method)));
+	}
+
+	// As in the engine, what a script throws is logged and the run goes on.
+	static void Guarded(string what, Action act)
+	{
+		try { act(); }
+		catch (Exception e)
+		{
+			Host.exceptions.Add(e);
+			Console.Error.WriteLine(what + ": " + e.GetType().Name + ": " + e.Message);
+		}
 	}
 
 	// The key is down for one frame and comes up in the next.
@@ -231,7 +242,7 @@ public class Session
 		Host.Step(Frame, () =>
 		{
 			foreach (Component c in g.GetComponents())
-				if (c is MonoBehaviour b && Host.Method(b.GetType(), "OnTriggerEnter") != null) Host.Call(b, "OnTriggerEnter", collider);
+				if (c is MonoBehaviour b && Host.Method(b.GetType(), "OnTriggerEnter") != null) Guarded(name + ".OnTriggerEnter", () => Host.Call(b, "OnTriggerEnter", collider));
 		});
 	}
 
