@@ -129,7 +129,7 @@ public class Session
 		if (c.GetType().Assembly != Game) return;
 		foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
 		{
-			if ((f.Attributes & FieldAttributes.NotSerialized) != 0 || f.GetValue(c) != null) continue;
+			if (f.IsDefined(typeof(NonSerializedAttribute)) || f.GetValue(c) != null) continue;
 			object v = Special(c, f) ?? Value(f.Name, f.FieldType, added);
 			if (v != null) f.SetValue(c, v);
 		}
