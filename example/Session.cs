@@ -200,18 +200,7 @@ public class Session
 		string method = target.Substring(dot + 1);
 		Component c = g.GetComponents().FirstOrDefault(x => x is MonoBehaviour && x.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.Instance, null, Type.EmptyTypes, null) != null);
 		if (c == null) { Console.WriteLine("no method " + method + " on " + g.name); return; }
-		Host.Step(Frame, () => Guarded(target, () => Host.Call((MonoBehaviour)c, method)));
-	}
-
-	// As in the engine, what a script throws is logged and the run goes on.
-	static void Guarded(string what, Action act)
-	{
-		try { act(); }
-		catch (Exception e)
-		{
-			Host.exceptions.Add(e);
-			Console.Error.WriteLine(what + ": " + e.GetType().Name + ": " + e.Message);
-		}
+		Host.Step(Frame, () => Host.Guard(target, () => Host.Call((MonoBehaviour)c, method)));
 	}
 
 	// The key is down for one frame and comes up in the next.
@@ -242,7 +231,7 @@ public class Session
 		Host.Step(Frame, () =>
 		{
 			foreach (Component c in g.GetComponents())
-				if (c is MonoBehaviour b && Host.Method(b.GetType(), "OnTriggerEnter") != null) Guarded(name + ".OnTriggerEnter", () => Host.Call(b, "OnTriggerEnter", collider));
+				if (c is MonoBehaviour b && Host.Method(b.GetType(), "OnTriggerEnter") != null) Host.Guard(name + ".OnTriggerEnter", () => Host.Call(b, "OnTriggerEnter", collider));
 		});
 	}
 

@@ -57,16 +57,16 @@ namespace UnityEngine
 		{
 			Time.deltaTime = seconds * Time.timeScale;
 			now += Time.deltaTime;
-			foreach (MonoBehaviour b in Live()) Guard(b, null);
+			foreach (MonoBehaviour b in Live()) Run(b, null);
 			input?.Invoke();
-			foreach (MonoBehaviour b in Live()) Guard(b, "Update");
-			foreach (MonoBehaviour b in Live()) Guard(b, "OnGUI");
+			foreach (MonoBehaviour b in Live()) Run(b, "Update");
+			foreach (MonoBehaviour b in Live()) Run(b, "OnGUI");
 			Timer t;
 			while ((t = timers.Find(x => x.due <= now)) != null)
 			{
 				timers.Remove(t);
 				if (t.victim != null) Remove(t.victim);
-				else if (t.target) Guard(t.target, t.method);
+				else if (t.target) Guard(t.target.GetType().Name + "." + t.method + " on " + t.target.name, () => Call(t.target, t.method));
 			}
 			foreach (GameObject g in objects.ToArray())
 				if (g.activeInHierarchy) g.animation?.Advance(Time.deltaTime);
@@ -79,35 +79,36 @@ namespace UnityEngine
 			List<MonoBehaviour> list = new List<MonoBehaviour>();
 			foreach (GameObject g in objects.ToArray())
 				foreach (Component c in g.components.ToArray())
-					if (c is MonoBehaviour b && !b.destroyed && b.enabled && g.activeInHierarchy) list.Add(b);
+					if (c is MonoBehaviour b && Runs(b)) list.Add(b);
 			return list;
 		}
 
-		static void Guard(MonoBehaviour b, string method)
+		static bool Runs(MonoBehaviour b) { return !b.destroyed && b.enabled && b.gameObject.activeInHierarchy; }
+
+		// Start before a behaviour's first frame method; with no method, Start alone.
+		static void Run(MonoBehaviour b, string method)
 		{
-			try
+			Guard(b.GetType().Name + "." + (method ?? "Start") + " on " + b.name, () =>
 			{
-				if (method != "Update" && method != "OnGUI" && method != null) { Call(b, method); return; }
-				Begin(b);
-				if (method != null && !b.destroyed && b.enabled && b.gameObject.activeInHierarchy) Call(b, method);
-			}
+				if (!b.started && Runs(b)) { b.started = true; Call(b, "Start"); }
+				if (method != null && Runs(b)) Call(b, method);
+			});
+		}
+
+		/// <summary>As in the engine, what a script throws is logged and the run goes on.</summary>
+		public static void Guard(string what, Action act)
+		{
+			try { act(); }
 			catch (Exception e)
 			{
 				exceptions.Add(e);
-				Console.Error.WriteLine(b.GetType().Name + "." + (method ?? "Start") + " on " + b.name + ": " + e.GetType().Name + ": " + e.Message);
+				Console.Error.WriteLine(what + ": " + e.GetType().Name + ": " + e.Message);
 			}
-		}
-
-		static void Begin(MonoBehaviour b)
-		{
-			if (b.started || b.destroyed || !b.enabled || !b.gameObject.activeInHierarchy) return;
-			b.started = true;
-			Call(b, "Start");
 		}
 
 		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 
-		/// <summary>Calls a method of the behaviour by name, public or not, with no arguments.</summary>
+		/// <summary>Calls a method of the behaviour by name, public or not.</summary>
 		public static object Call(MonoBehaviour b, string name, params object[] args)
 		{
 			MethodInfo m = Method(b.GetType(), name);
@@ -137,10 +138,13 @@ namespace UnityEngine
 
 		internal static void Added(MonoBehaviour b)
 		{
-			if (held != null) { held.Add(b); return; }
-			if (!b.gameObject.activeInHierarchy) return;
-			b.awoken = true;
-			Call(b, "Awake");
+			if (held != null) held.Add(b);
+			else if (b.gameObject.activeInHierarchy) Wake(b);
+		}
+
+		static void Wake(MonoBehaviour b)
+		{
+			if (!b.awoken) { b.awoken = true; Call(b, "Awake"); }
 			if (b.enabled) Call(b, "OnEnable");
 		}
 
@@ -148,11 +152,7 @@ namespace UnityEngine
 		{
 			if (!g.activeInHierarchy) return;
 			foreach (Component c in g.components.ToArray())
-				if (c is MonoBehaviour b)
-				{
-					if (!b.awoken) { b.awoken = true; Call(b, "Awake"); }
-					if (b.enabled) Call(b, "OnEnable");
-				}
+				if (c is MonoBehaviour b) Wake(b);
 			foreach (Transform child in g.transform.children.ToArray()) Activated(child.gameObject);
 		}
 
@@ -191,8 +191,7 @@ namespace UnityEngine
 
 		static void Clear()
 		{
-			foreach (GameObject g in objects.ToArray()) { g.destroyed = true; foreach (Component c in g.components) c.destroyed = true; }
-			objects.Clear();
+			foreach (GameObject g in objects.ToArray()) Remove(g);
 			timers.Clear();
 			pendingLevel = -1;
 			SetInput(null, null, null, null);
