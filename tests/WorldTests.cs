@@ -7,20 +7,22 @@ public class WorldTests
 	[Fact]
 	public void CrouchAndStandButtonsSwapTheControls()
 	{
-		Session s = Start(8).Run("add fireBtn FireButton", "add Handler Handlerjs", "wait 0.3");
-		FireButton.ShootAnim = false;
-		Obj("ArcherPlayer").animation.Play("shoot");
+		Session s = Start(8).Run("add fireBtn FireButton", "add Handler Handlerjs", "wait 1.5");
+		Assert.True(Obj("ArcherPlayer").animation.IsPlaying("shoot"));
 		s.Run("tap 150 200");
 		Assert.True(Obj("ArcherPlayer").animation.IsPlaying("archerCrouchBow_Take 001"));
 		Assert.False(Get<CapsuleCollider>("ArcherPlayer").enabled);
 		Assert.False(Get<PlayerRelativeControl>("Player").enabled);
 		Assert.True(Get<FireButton>("fireBtn").enabled);
-		s.Run("wait 0.15");
+		s.Run("wait 0.3");
 		Assert.False(Get<FireButton>("fireBtn").enabled);
-		s.Run("tap 200 200");
+		Assert.True(Obj("ArcherPlayer").animation.IsPlaying("archerCrouchBow_Take 001"));
+		Assert.False(Obj("ArcherPlayer").animation.IsPlaying("shoot"));
+		s.Run("tap 200 200", "wait 0.3");
 		Assert.True(Obj("ArcherPlayer").animation.IsPlaying("shoot"));
+		Assert.False(Obj("ArcherPlayer").animation.IsPlaying("archerCrouchBow_Take 001"));
 		Assert.True(Get<CapsuleCollider>("ArcherPlayer").enabled && Get<PlayerRelativeControl>("Player").enabled && Get<FireButton>("fireBtn").enabled);
-		Assert.True(FireButton.isSpeedOne);
+		Assert.Equal(1f, Obj("ArcherPlayer").animation["shoot"].speed);
 	}
 
 	[Theory]

@@ -18,6 +18,8 @@ namespace UnityEngine
 		public float time { get; set; }
 		public float normalizedTime { get { return time / length; } set { time = value * length; } }
 		public bool enabled { get; set; }
+		// A cross-fade moves the weight toward its target by the rate each second; a fade to 0 stops the state.
+		internal float targetWeight, fadeRate;
 	}
 
 	/// <summary>States are made by name when first asked for, since the clips live in scenes that are not here.</summary>
@@ -39,7 +41,36 @@ namespace UnityEngine
 		public bool IsPlaying(string name) { AnimationState s = states.Find(x => x.name == name); return s != null && s.enabled; }
 
 		public bool Play(string name) { return Start(name, PlayMode.StopSameLayer); }
-		public void CrossFade(string name, float fadeLength = 0.3f, PlayMode mode = PlayMode.StopSameLayer) { Start(name, mode); }
+
+		// The named state fades in, from 0 if it was not playing; the states that the mode stops fade out and then stop.
+		public void CrossFade(string name, float fadeLength = 0.3f, PlayMode mode = PlayMode.StopSameLayer)
+		{
+			AnimationState s = this[name];
+			foreach (AnimationState o in states)
+				if (o != s && o.enabled && (mode == PlayMode.StopAll || o.layer == s.layer)) Fade(o, 0, fadeLength);
+			if (!s.enabled) { s.enabled = true; s.weight = 0; }
+			Fade(s, 1, fadeLength);
+		}
+
+		static void Fade(AnimationState s, float target, float fadeLength)
+		{
+			s.targetWeight = target;
+			s.fadeRate = fadeLength > 0 ? 1 / fadeLength : float.PositiveInfinity;
+			MoveWeight(s, 0);
+		}
+
+		static void MoveWeight(AnimationState s, float deltaTime)
+		{
+			if (s.fadeRate == 0) return;
+			float step = s.fadeRate * deltaTime;
+			if (float.IsInfinity(step) || Math.Abs(s.targetWeight - s.weight) <= step)
+			{
+				s.weight = s.targetWeight;
+				s.fadeRate = 0;
+				if (s.weight == 0) Halt(s);
+			}
+			else s.weight += s.targetWeight > s.weight ? step : -step;
+		}
 
 		bool Start(string name, PlayMode mode)
 		{
@@ -48,14 +79,15 @@ namespace UnityEngine
 				if (o != s && (mode == PlayMode.StopAll || o.layer == s.layer)) Halt(o);
 			s.enabled = true;
 			s.weight = 1;
+			s.fadeRate = 0;
 			return true;
 		}
 
 		public void Stop() { foreach (AnimationState s in states) Halt(s); }
 		public void Stop(string name) { Halt(this[name]); }
-		static void Halt(AnimationState s) { s.enabled = false; s.weight = 0; s.time = 0; }
+		static void Halt(AnimationState s) { s.enabled = false; s.weight = 0; s.time = 0; s.fadeRate = 0; }
 
-		// Moves each playing state by the frame's scaled time; one that runs past its end stops.
+		// Moves each playing state and its fade by the frame's scaled time; one that runs past its end stops.
 		internal void Advance(float deltaTime)
 		{
 			if (!enabled) return;
@@ -64,6 +96,7 @@ namespace UnityEngine
 				if (!s.enabled) continue;
 				s.time += deltaTime * s.speed;
 				if (s.time > s.length || s.time < 0) Halt(s);
+				else MoveWeight(s, deltaTime);
 			}
 		}
 
@@ -71,7 +104,7 @@ namespace UnityEngine
 		{
 			List<AnimationState> copy = new List<AnimationState>();
 			foreach (AnimationState s in states)
-				copy.Add(new AnimationState { name = s.name, speed = s.speed, weight = s.weight, layer = s.layer, time = s.time, enabled = s.enabled });
+				copy.Add(new AnimationState { name = s.name, speed = s.speed, weight = s.weight, layer = s.layer, time = s.time, enabled = s.enabled, targetWeight = s.targetWeight, fadeRate = s.fadeRate });
 			states = copy;
 		}
 	}
