@@ -33,6 +33,8 @@ public class Session
 	static void Layout()
 	{
 		GameObject archer = Make("ArcherPlayer", null, typeof(Animation), typeof(CapsuleCollider));
+		// The scene's setting for the held crouch: the clip keeps its last frame until the archer stands.
+		archer.animation["archerCrouchBow_Take 001"].wrapMode = WrapMode.ClampForever;
 		GameObject quiver = Make("quiver", archer);
 		for (int i = 0; i < 2; i++)
 		{

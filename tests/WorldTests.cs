@@ -14,7 +14,7 @@ public class WorldTests
 		Assert.False(Get<CapsuleCollider>("ArcherPlayer").enabled);
 		Assert.False(Get<PlayerRelativeControl>("Player").enabled);
 		Assert.True(Get<FireButton>("fireBtn").enabled);
-		s.Run("wait 0.3");
+		s.Run("wait 2");
 		Assert.False(Get<FireButton>("fireBtn").enabled);
 		Assert.True(Obj("ArcherPlayer").animation.IsPlaying("archerCrouchBow_Take 001"));
 		Assert.False(Obj("ArcherPlayer").animation.IsPlaying("shoot"));

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
 	public enum PlayMode { StopSameLayer, StopAll }
+	public enum WrapMode { Once, ClampForever }
 
 	public class AnimationState
 	{
@@ -18,6 +19,7 @@ namespace UnityEngine
 		public float time { get; set; }
 		public float normalizedTime { get { return time / length; } set { time = value * length; } }
 		public bool enabled { get; set; }
+		public WrapMode wrapMode { get; set; }
 		// A cross-fade moves the weight toward its target by the rate each second; a fade to 0 stops the state.
 		internal float targetWeight, fadeRate;
 	}
@@ -87,7 +89,7 @@ namespace UnityEngine
 		public void Stop(string name) { Halt(this[name]); }
 		static void Halt(AnimationState s) { s.enabled = false; s.weight = 0; s.time = 0; s.fadeRate = 0; }
 
-		// Moves each playing state and its fade by the frame's scaled time; one that runs past its end stops.
+		// Moves each playing state and its fade by the frame's scaled time; a Once state that runs past its end stops, a ClampForever one holds.
 		internal void Advance(float deltaTime)
 		{
 			if (!enabled) return;
@@ -95,7 +97,7 @@ namespace UnityEngine
 			{
 				if (!s.enabled) continue;
 				s.time += deltaTime * s.speed;
-				if (s.time > s.length || s.time < 0) Halt(s);
+				if (s.wrapMode == WrapMode.Once && (s.time > s.length || s.time < 0)) Halt(s);
 				else MoveWeight(s, deltaTime);
 			}
 		}
@@ -104,7 +106,7 @@ namespace UnityEngine
 		{
 			List<AnimationState> copy = new List<AnimationState>();
 			foreach (AnimationState s in states)
-				copy.Add(new AnimationState { name = s.name, speed = s.speed, weight = s.weight, layer = s.layer, time = s.time, enabled = s.enabled, targetWeight = s.targetWeight, fadeRate = s.fadeRate });
+				copy.Add(new AnimationState { name = s.name, speed = s.speed, weight = s.weight, layer = s.layer, time = s.time, enabled = s.enabled, wrapMode = s.wrapMode, targetWeight = s.targetWeight, fadeRate = s.fadeRate });
 			states = copy;
 		}
 	}
