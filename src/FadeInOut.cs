@@ -15,8 +15,9 @@ public class FadeInOut : MonoBehaviour
 	{
 		GUI.depth = this.drawDepth;
 		// fadeDir 1 moves alpha toward an opaque cover and -1 toward clear. The step is fadeSpeed
-		// times deltaTime per OnGUI call.
-		this.alpha += (float)this.fadeDir * this.fadeSpeed * UnityEngine.Time.deltaTime;
+		// times deltaTime once a frame, in the repaint call of OnGUI.
+		if (Event.current.type == EventType.Repaint)
+			this.alpha += (float)this.fadeDir * this.fadeSpeed * UnityEngine.Time.deltaTime;
 		this.alpha = Mathf.Clamp01(this.alpha);
 		if (this.alpha > 1f)
 		{

@@ -790,9 +790,8 @@ public class FireButton : MonoBehaviour {
 					GameObject.Find("ArcherPlayer").animation["shoot"].normalizedTime = 0;
 				
 				// The string sound and string attachment fall in the 0.4375 to 0.74 window of the
-				// shot. The upper bound reads the attackPlayerWithBowAnim state rather than
-				// "shoot".
-				if(GameObject.Find("ArcherPlayer").animation["shoot"].normalizedTime > 0.4375f && GameObject.Find("ArcherPlayer").animation[attackPlayerWithBowAnim.name].normalizedTime < 0.74f){
+				// shot.
+				if(GameObject.Find("ArcherPlayer").animation["shoot"].normalizedTime > 0.4375f && GameObject.Find("ArcherPlayer").animation["shoot"].normalizedTime < 0.74f){
 					// isStringSound is cleared here and restored only by generalfalse. That gives
 					// one string sound per shot.
 					if(isStringSound)//isStringSound check exists bcoz of sound overlap resolving

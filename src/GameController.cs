@@ -262,10 +262,10 @@ public class GameController : MonoBehaviour
 		{
 			windIndicator.SetActive(true);
 			isGUI = false;
-			Invoke("SkipWindInd" , 4);
+			Invoke("SkipWindInd" , 0.04f);
 			// 0.01 is used instead of 0 across this class to mean paused, so time still creeps
-			// forward; Invoke waits in scaled time, so the 4 second skip takes far longer in real
-			// time.
+			// forward; Invoke waits in scaled time, so the 0.04 second skip comes after 4 real
+			// seconds.
 			Time.timeScale = 0.01f;
 
 		}

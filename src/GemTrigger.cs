@@ -15,24 +15,23 @@ public class GemTrigger : MonoBehaviour
 
 	public virtual void Update()
 	{
-		// Only the first saved gem in the order 1 to 4 is handled per frame. With gem1 and gem3
-		// both saved, this chain never hides Gem3.
+		// Every saved gem is hidden, and its scene-change trigger shown where it has one.
 		if (PlayerPrefs.GetString("gem1") == "true")
 		{
 			this.Gem1.SetActive(false);
 			this.triggerSceneChange1.SetActive(true);
 		}
-		else if (PlayerPrefs.GetString("gem2") == "true")
+		if (PlayerPrefs.GetString("gem2") == "true")
 		{
 			this.Gem2.SetActive(false);
 			this.triggerSceneChange2.SetActive(true);
 		}
-		else if (PlayerPrefs.GetString("gem3") == "true")
+		if (PlayerPrefs.GetString("gem3") == "true")
 		{
 			// A saved gem3 shows no scene-change trigger here.
 			this.Gem3.SetActive(false);
 		}
-		else if (PlayerPrefs.GetString("gem4") == "true")
+		if (PlayerPrefs.GetString("gem4") == "true")
 		{
 			this.Gem4.SetActive(false);
 			this.triggerSceneChange3.SetActive(true);

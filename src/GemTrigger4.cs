@@ -10,8 +10,7 @@ public class GemTrigger4 : MonoBehaviour
 
 	public virtual void Start()
 	{
-		// The prompt is shown from Start, with no trigger entry needed.
-		this.pickup.SetActive(true);
+		this.pickup.SetActive(false);
 	}
 
 	public virtual void Update()
@@ -28,6 +27,14 @@ public class GemTrigger4 : MonoBehaviour
 		if (PlayerPrefs.GetString("gem1") == "true" && PlayerPrefs.GetString("gem2") == "true" && PlayerPrefs.GetString("gem3") == "true" && PlayerPrefs.GetString("gem4") == "true")
 		{
 			GameController.missionComplete = false;
+		}
+	}
+
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		if (other.gameObject.name == "Player" && this.Gem4.activeSelf)
+		{
+			this.pickup.SetActive(true);
 		}
 	}
 

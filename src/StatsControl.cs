@@ -143,7 +143,7 @@ public class StatsControl : MonoBehaviour
                 if (Application.loadedLevel == 3 || Application.loadedLevel == 4 || Application.loadedLevel == 5 || Application.loadedLevel == 6 || Application.loadedLevel == 7)
 
                     noOfArrows = 5;
-                else if (Application.loadedLevel != 1)
+                else if (Application.loadedLevel != 2)
                     noOfArrows = 24;
             }
         }

@@ -93,11 +93,11 @@ public class moveaway : MonoBehaviour {
 		
         moveDirection = Vector3.forward;
         moveDirection = transform.TransformDirection(moveDirection);
-        // Speed is per second, as Time.deltaTime scales it below; SimpleMove adds gravity and
-        // ignores the vertical part.
+        // Speed is per second, as SimpleMove scales it by the frame time; SimpleMove adds gravity
+        // and ignores the vertical part.
         moveDirection *= runSpeed;
 		
-        controller.SimpleMove(moveDirection * Time.deltaTime);
+        controller.SimpleMove(moveDirection);
 		
         animation.Stop("idle1");
         animation.Stop("walk");

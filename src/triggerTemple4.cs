@@ -12,7 +12,7 @@ public class triggerTemple4 : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Either player object activates Archer4 and marks its ArcherEnemyAI component active.
+	/// Either player object activates Archer4 and enables its ArcherEnemyAI component.
 	/// </summary>
 	public virtual void  OnTriggerEnter ( Collider  other  ){
 		if(other.gameObject.name == "ArcherPlayer" || other.gameObject.name == "Player")
@@ -20,7 +20,7 @@ public class triggerTemple4 : MonoBehaviour
 			if(Archer4!=null)
 			{
 				Archer4.SetActive(true);
-				Archer4.GetComponent("ArcherEnemyAI").active = true;
+				Archer4.GetComponent<ArcherEnemyAI>().enabled = true;
 			}
 		}
 	}

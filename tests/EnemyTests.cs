@@ -17,7 +17,7 @@ public class EnemyTests
 		Get<ArcherEnemyAI>(enemy).enabled = false;
 		s.Run("enter Temple " + who);
 		Assert.True(Shown(enemy));
-		Assert.Equal(trigger == "triggerTemple5", Get<ArcherEnemyAI>(enemy).enabled);
+		Assert.Equal(trigger == "triggerTemple4" || trigger == "triggerTemple5", Get<ArcherEnemyAI>(enemy).enabled);
 	}
 
 	[Fact]
@@ -98,8 +98,9 @@ public class EnemyTests
 	{
 		Session s = Start(10).Run("add Stag moveaway CharacterController PatrolBehaviornew Animation", "move Stag 20 0 0", "wait 0.1");
 		Assert.True(Obj("Stag").animation.IsPlaying("walk") && Get<PatrolBehaviornew>("Stag").enabled);
-		s.Run("move Stag 3 0 0", "wait 0.5");
+		s.Run("move Stag 3 0 0", "wait 0.05");
 		Assert.True(Obj("Stag").animation.IsPlaying("run") && !Get<PatrolBehaviornew>("Stag").enabled);
+		Assert.Equal(new Vector3(3, 0, 2.5f), Obj("Stag").transform.position);
 		s.Run("move Stag 6 0 0", "wait 0.1");
 		Assert.True(Obj("Stag").animation.IsPlaying("run"));
 		Assert.NotEqual(new Vector3(6, 0, 0), Obj("Stag").transform.position);

@@ -85,6 +85,15 @@ public class LevelTests
 	}
 
 	[Fact]
+	public void TheWindHintSkipsItselfAfterFourSeconds()
+	{
+		Session s = Level(6).Run("wait 3.8");
+		Assert.True(Shown("windIndicator"));
+		s.Run("wait 0.3");
+		Assert.True(!Shown("windIndicator") && GameController.isGUI && Time.timeScale == 1);
+	}
+
+	[Fact]
 	public void LevelFlowPausesResumesAndShowsDialogs()
 	{
 		Session s = Level(5, "BowPick=3");

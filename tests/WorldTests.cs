@@ -81,7 +81,7 @@ public class WorldTests
 	public void AGemIsSavedOnceAndStaysTakenInALaterRun(string trigger, string tag, string pickup, int gem, bool sceneChange)
 	{
 		Session s = Start(5).Run("add Trigger " + trigger, "tag Trigger " + tag, "on Gem" + gem, "wait 0.1");
-		Assert.Equal(gem == 4, Shown("pickup"));
+		Assert.False(Shown("pickup"));
 		s.Run("enter Trigger Player");
 		Assert.True(Shown("pickup"));
 		s.Run("click Trigger." + pickup, "click Trigger." + pickup);
@@ -107,7 +107,8 @@ public class WorldTests
 		GameController.missionComplete = true;
 		s.Run("wait 0.1", "enter Trigger Player");
 		Assert.False(GameController.missionComplete);
-		Assert.True(Shown("Gem4") && Shown("pickup"));
+		Assert.False(Shown("Gem4") || Shown("pickup"));
+		Assert.True(Shown("triggerSceneChange2") && Shown("triggerSceneChange3"));
 	}
 
 	[Fact]

@@ -116,7 +116,6 @@ namespace UnityEngine
 		public GameObject gameObject { get { return owner; } internal set { owner = value; name = value.name; } }
 		public Transform transform { get { return gameObject.transform; } }
 		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
-		public bool active { get { return gameObject.activeSelf; } set { gameObject.SetActive(value); } }
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
 		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
 		public Component GetComponent(string type) { return gameObject.GetComponent(type); }

@@ -106,6 +106,15 @@ namespace UnityEngine
 		public static void DrawTexture(Rect position, Texture image) { }
 	}
 
+	public enum EventType { Repaint }
+
+	// The host calls OnGUI once a frame, and that call stands for the frame's repaint.
+	public class Event
+	{
+		public static Event current { get; } = new Event();
+		public EventType type { get { return EventType.Repaint; } }
+	}
+
 	public static class Debug
 	{
 		public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
