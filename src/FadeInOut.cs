@@ -17,7 +17,7 @@ public class FadeInOut : MonoBehaviour
 		// fadeDir 1 moves alpha toward an opaque cover and -1 toward clear. The step is fadeSpeed
 		// times deltaTime once a frame, in the repaint call of OnGUI.
 		if (Event.current.type == EventType.Repaint)
-			this.alpha += (float)this.fadeDir * this.fadeSpeed * UnityEngine.Time.deltaTime;
+			this.alpha += this.fadeDir * this.fadeSpeed * Time.deltaTime;
 		this.alpha = Mathf.Clamp01(this.alpha);
 		if (this.alpha > 1f)
 		{
@@ -26,7 +26,7 @@ public class FadeInOut : MonoBehaviour
 		Color color = GUI.color;
 		color.a = this.alpha;
 		GUI.color = color;
-		GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), this.fadeOutTexture);
+		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), this.fadeOutTexture);
 	}
 
 	public virtual void fadeIn()

@@ -343,7 +343,7 @@ public class FireButton : MonoBehaviour {
 				if(GameObject.Find("ArcherPlayer").animation["shoot"].normalizedTime == 0)
 				{
 					ShootAnim=false;
-					System.Collections.IEnumerator anim = animcheck.GetEnumerator();
+					IEnumerator anim = animcheck.GetEnumerator();
 					while(anim.MoveNext())
 					{
 						AnimationState animationtoPlay = (AnimationState) anim.Current;
@@ -357,7 +357,7 @@ public class FireButton : MonoBehaviour {
 			}
 			else if(enableHorse && GameObject.Find("ArcherPlayer").animation["IdleHorseBowShoot"].normalizedTime == 0)
 			{
-				System.Collections.IEnumerator anim = animcheck.GetEnumerator();
+				IEnumerator anim = animcheck.GetEnumerator();
 				while(anim.MoveNext())
 				{
 					AnimationState animationtoPlay = (AnimationState) anim.Current;
@@ -692,11 +692,11 @@ public class FireButton : MonoBehaviour {
 	
 	public virtual void  getHitSetting (){
 		
-		// The hit collider must carry both enemy components, or the casts yield null.
+		// The hit collider must carry both enemy components, or GetComponent returns null.
 		if(isHitOne)
 		{
-			((PatrolBehaviornewlivemenu)hit1.collider.gameObject.GetComponent(typeof(PatrolBehaviornewlivemenu))).enabled = true;	//turn on PatrolBehaviornewlivemenu script
-			((EnemyNormal10)hit1.collider.gameObject.GetComponent(typeof(EnemyNormal10))).enabled = true;
+			hit1.collider.gameObject.GetComponent<PatrolBehaviornewlivemenu>().enabled = true;	//turn on PatrolBehaviornewlivemenu script
+			hit1.collider.gameObject.GetComponent<EnemyNormal10>().enabled = true;
 			
 			hit1.collider.gameObject.animation.CrossFade("runWeapon",0.2f,PlayMode.StopAll);
 			
@@ -1039,7 +1039,7 @@ public class FireButton : MonoBehaviour {
 	public virtual void  PausePlayAnimation ( Animation  animcheck  ){
 		bool expected=true;
 		bool pending=true;
-			System.Collections.IEnumerator anim = animcheck.GetEnumerator();
+			IEnumerator anim = animcheck.GetEnumerator();
 			while(anim.MoveNext())
 			{
 				AnimationState animationtoPlay = (AnimationState) anim.Current;
@@ -1070,7 +1070,7 @@ public class FireButton : MonoBehaviour {
 	public virtual void  PausePlayAnimatio ( Animation  animcheck  ){
 		bool expected=true;
 		bool pending=true;
-			System.Collections.IEnumerator anim = animcheck.GetEnumerator();
+			IEnumerator anim = animcheck.GetEnumerator();
 			while(anim.MoveNext())
 			{
 				AnimationState animationtoPlay = (AnimationState) anim.Current;
@@ -1155,7 +1155,7 @@ public class FireButton : MonoBehaviour {
 		bool expected=true;
 		bool pending=true;
 		stickToScript.disabled =true;
-			System.Collections.IEnumerator anim = animcheck.GetEnumerator();
+			IEnumerator anim = animcheck.GetEnumerator();
 			while(anim.MoveNext())
 			{
 				AnimationState animationtoPlay = (AnimationState) anim.Current;

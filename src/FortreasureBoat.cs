@@ -17,7 +17,7 @@ public class FortreasureBoat : MonoBehaviour
 	{
 		// The boat and pedestal appear once no object tagged EnemyArcher1 remains. check limits
 		// this to a single time, and the tag search runs every frame until then.
-		if (UnityEngine.GameObject.FindGameObjectsWithTag("EnemyArcher1").Length == 0 && this.check)
+		if (GameObject.FindGameObjectsWithTag("EnemyArcher1").Length == 0 && this.check)
 		{
 			this.boat.SetActive(true);
 			this.pedestal.SetActive(true);

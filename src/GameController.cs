@@ -271,7 +271,7 @@ public class GameController : MonoBehaviour
 		}
 
 
-		Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
 
 	}

@@ -18,11 +18,11 @@ public class GameMusic : MonoBehaviour
 		// source.
 		if (PlayerPrefs.GetString("SoundOn") == "True")
 		{
-			(UnityEngine.GameObject.Find("GameMusic").GetComponent(typeof(AudioSource)) as AudioSource).enabled = true;
+			GameObject.Find("GameMusic").GetComponent<AudioSource>().enabled = true;
 		}
 		else
 		{
-			(UnityEngine.GameObject.Find("GameMusic").GetComponent(typeof(AudioSource)) as AudioSource).enabled = false;
+			GameObject.Find("GameMusic").GetComponent<AudioSource>().enabled = false;
 		}
 		// Scene index 1 plays at full volume and every other scene at 0.2. The volume goes to this
 		// object's own AudioSource.

@@ -76,7 +76,7 @@ public class GemTrigger : MonoBehaviour
 	{
 		if (base.gameObject.tag == "1" && this.Gem1.activeInHierarchy)
 		{
-			UnityEngine.MonoBehaviour.print("1111111111");
+			print("1111111111");
 			PlayerPrefs.SetString("gem1", "true");
 			PlayerPrefs.Save();
 			GameController.gemCounter++;
@@ -84,7 +84,7 @@ public class GemTrigger : MonoBehaviour
 		}
 		else if (base.gameObject.tag == "2" && this.Gem2.activeInHierarchy)
 		{
-			UnityEngine.MonoBehaviour.print("2222222222");
+			print("2222222222");
 			PlayerPrefs.SetString("gem2", "true");
 			PlayerPrefs.Save();
 			GameController.gemCounter++;
@@ -92,7 +92,7 @@ public class GemTrigger : MonoBehaviour
 		}
 		else if (base.gameObject.tag == "3" && this.Gem3.activeInHierarchy)
 		{
-			UnityEngine.MonoBehaviour.print("33333333");
+			print("33333333");
 			PlayerPrefs.SetString("gem3", "true");
 			PlayerPrefs.Save();
 			GameController.gemCounter++;
@@ -100,7 +100,7 @@ public class GemTrigger : MonoBehaviour
 		}
 		else if (base.gameObject.tag == "4" && this.Gem4.activeInHierarchy)
 		{
-			UnityEngine.MonoBehaviour.print("444444444444");
+			print("444444444444");
 			PlayerPrefs.SetString("gem4", "true");
 			PlayerPrefs.Save();
 			GameController.gemCounter++;

@@ -36,23 +36,23 @@ public class Handlerjs : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI()
 	{
-		if (UnityEngine.GameObject.Find("ArcherPlayer").animation.IsPlaying("shoot") && Time.timeScale == 1f && GUI.Button(new Rect((float)Screen.width * 0.1f, (float)Screen.height * 0.71f, (float)Screen.width * 0.1f, (float)Screen.width * 0.1f), string.Empty, this.guiSkin.customStyles[3]))
+		if (GameObject.Find("ArcherPlayer").animation.IsPlaying("shoot") && Time.timeScale == 1f && GUI.Button(new Rect(Screen.width * 0.1f, Screen.height * 0.71f, Screen.width * 0.1f, Screen.width * 0.1f), string.Empty, this.guiSkin.customStyles[3]))
 		{
-			(this.ArcherPlayer.GetComponent(typeof(CapsuleCollider)) as CapsuleCollider).enabled = false;
-			(this.player.GetComponent(typeof(PlayerRelativeControl)) as PlayerRelativeControl).enabled = false;
+			this.ArcherPlayer.GetComponent<CapsuleCollider>().enabled = false;
+			this.player.GetComponent<PlayerRelativeControl>().enabled = false;
 			// The fire button is disabled 0.1 s after crouching starts rather than at once.
 			this.Invoke("FireFalse", 0.1f);
-			UnityEngine.GameObject.Find("ArcherPlayer").animation.CrossFade("archerCrouchBow_Take 001", 0.2f, PlayMode.StopAll);
+			GameObject.Find("ArcherPlayer").animation.CrossFade("archerCrouchBow_Take 001", 0.2f, PlayMode.StopAll);
 		}
-		else if (UnityEngine.GameObject.Find("ArcherPlayer").animation.IsPlaying("archerCrouchBow_Take 001") && Time.timeScale == 1f && GUI.Button(new Rect((float)Screen.width * 0.15f, (float)Screen.height * 0.72f, (float)Screen.width * 0.1f, (float)Screen.width * 0.1f), string.Empty, this.guiSkin.customStyles[4]))
+		else if (GameObject.Find("ArcherPlayer").animation.IsPlaying("archerCrouchBow_Take 001") && Time.timeScale == 1f && GUI.Button(new Rect(Screen.width * 0.15f, Screen.height * 0.72f, Screen.width * 0.1f, Screen.width * 0.1f), string.Empty, this.guiSkin.customStyles[4]))
 		{
-			(this.ArcherPlayer.GetComponent(typeof(CapsuleCollider)) as CapsuleCollider).enabled = true;
-			(this.player.GetComponent(typeof(PlayerRelativeControl)) as PlayerRelativeControl).enabled = true;
-			(this.fireBtn.GetComponent(typeof(FireButton)) as FireButton).enabled = true;
+			this.ArcherPlayer.GetComponent<CapsuleCollider>().enabled = true;
+			this.player.GetComponent<PlayerRelativeControl>().enabled = true;
+			this.fireBtn.GetComponent<FireButton>().enabled = true;
 			// Standing back up re-enables collider, movement and fire, and sets the shoot speed
 			// flag.
 			FireButton.isSpeedOne = true;
-			UnityEngine.GameObject.Find("ArcherPlayer").animation.CrossFade("shoot", 0.2f, PlayMode.StopAll);
+			GameObject.Find("ArcherPlayer").animation.CrossFade("shoot", 0.2f, PlayMode.StopAll);
 		}
 	}
 
@@ -150,7 +150,7 @@ public class Handlerjs : MonoBehaviour
 		}
 		// While the crouch clip is past its midpoint, bow state and controls are reset on every
 		// frame.
-		if (UnityEngine.GameObject.Find("ArcherPlayer").animation["archerCrouch_Take 001"].normalizedTime > 0.5f)
+		if (GameObject.Find("ArcherPlayer").animation["archerCrouch_Take 001"].normalizedTime > 0.5f)
 		{
 			if (FireButton.bowSelected)
 			{
@@ -159,17 +159,17 @@ public class Handlerjs : MonoBehaviour
 				FireButton.isStringSound = true;
 				FireButton.general = false;
 				FireButton.check = true;
-				UnityEngine.GameObject.Find("ArcherPlayer").animation["shoot"].speed = 1f;
+				GameObject.Find("ArcherPlayer").animation["shoot"].speed = 1f;
 			}
 			// Wave 8 keeps looking, firing and moving disabled.
 			if (PlayerPrefs.GetInt("waveis") != 8)
 			{
-				(this.player.GetComponent(typeof(SmoothLookAttt)) as SmoothLookAttt).enabled = true;
-				(this.fireBtn.GetComponent(typeof(FireButton)) as FireButton).enabled = true;
-				(this.player.GetComponent(typeof(PlayerRelativeControl)) as PlayerRelativeControl).enabled = true;
+				this.player.GetComponent<SmoothLookAttt>().enabled = true;
+				this.fireBtn.GetComponent<FireButton>().enabled = true;
+				this.player.GetComponent<PlayerRelativeControl>().enabled = true;
 			}
 		}
-		else if (UnityEngine.GameObject.Find("horseSaddle").animation["horseGetOn"].normalizedTime > 0.5f)
+		else if (GameObject.Find("horseSaddle").animation["horseGetOn"].normalizedTime > 0.5f)
 		{
 			// This branch runs only when the crouch test fails. It needs an active horseSaddle and
 			// resets bow state without checking bowSelected.
@@ -178,12 +178,12 @@ public class Handlerjs : MonoBehaviour
 			FireButton.isStringSound = true;
 			FireButton.general = false;
 			FireButton.check = true;
-			UnityEngine.GameObject.Find("ArcherPlayer").animation["IdleHorseBowShoot"].speed = 1f;
+			GameObject.Find("ArcherPlayer").animation["IdleHorseBowShoot"].speed = 1f;
 			if (PlayerPrefs.GetInt("waveis") != 8)
 			{
-				(this.player.GetComponent(typeof(SmoothLookAttt)) as SmoothLookAttt).enabled = true;
-				(this.fireBtn.GetComponent(typeof(FireButton)) as FireButton).enabled = true;
-				(this.player.GetComponent(typeof(PlayerRelativeControl)) as PlayerRelativeControl).enabled = true;
+				this.player.GetComponent<SmoothLookAttt>().enabled = true;
+				this.fireBtn.GetComponent<FireButton>().enabled = true;
+				this.player.GetComponent<PlayerRelativeControl>().enabled = true;
 			}
 		}
 		// Entering waves 1 to 7 locks movement once, and the fire button follows 0.1 s later. Wave
@@ -192,7 +192,7 @@ public class Handlerjs : MonoBehaviour
 		{
 			if (this.check1)
 			{
-				(this.player.GetComponent(typeof(PlayerRelativeControl)) as PlayerRelativeControl).enabled = false;
+				this.player.GetComponent<PlayerRelativeControl>().enabled = false;
 				this.check1 = false;
 				this.Invoke("FireFalse", 0.1f);
 			}
@@ -201,7 +201,7 @@ public class Handlerjs : MonoBehaviour
 		{
 			if (this.check2)
 			{
-				(this.player.GetComponent(typeof(PlayerRelativeControl)) as PlayerRelativeControl).enabled = false;
+				this.player.GetComponent<PlayerRelativeControl>().enabled = false;
 				this.check2 = false;
 				this.Invoke("FireFalse", 0.1f);
 			}
@@ -211,7 +211,7 @@ public class Handlerjs : MonoBehaviour
 			if (this.check3)
 			{
 				this.Invoke("FireFalse", 0.1f);
-				(this.player.GetComponent(typeof(PlayerRelativeControl)) as PlayerRelativeControl).enabled = false;
+				this.player.GetComponent<PlayerRelativeControl>().enabled = false;
 				this.check3 = false;
 			}
 		}
@@ -220,7 +220,7 @@ public class Handlerjs : MonoBehaviour
 			if (this.check4)
 			{
 				this.Invoke("FireFalse", 0.1f);
-				(this.player.GetComponent(typeof(PlayerRelativeControl)) as PlayerRelativeControl).enabled = false;
+				this.player.GetComponent<PlayerRelativeControl>().enabled = false;
 				this.check4 = false;
 			}
 		}
@@ -229,7 +229,7 @@ public class Handlerjs : MonoBehaviour
 			if (this.check5)
 			{
 				this.Invoke("FireFalse", 0.1f);
-				(this.player.GetComponent(typeof(PlayerRelativeControl)) as PlayerRelativeControl).enabled = false;
+				this.player.GetComponent<PlayerRelativeControl>().enabled = false;
 				this.check5 = false;
 			}
 		}
@@ -238,7 +238,7 @@ public class Handlerjs : MonoBehaviour
 			if (this.check6)
 			{
 				this.Invoke("FireFalse", 0.1f);
-				(this.player.GetComponent(typeof(PlayerRelativeControl)) as PlayerRelativeControl).enabled = false;
+				this.player.GetComponent<PlayerRelativeControl>().enabled = false;
 				this.check6 = false;
 			}
 		}
@@ -247,13 +247,13 @@ public class Handlerjs : MonoBehaviour
 			if (this.check7)
 			{
 				this.Invoke("FireFalse", 0.1f);
-				(this.player.GetComponent(typeof(PlayerRelativeControl)) as PlayerRelativeControl).enabled = false;
+				this.player.GetComponent<PlayerRelativeControl>().enabled = false;
 				this.check7 = false;
 			}
 		}
 		// While running or crouching with the bow, the camera snaps back to its fixed local offset
 		// every frame.
-		if (UnityEngine.GameObject.Find("ArcherPlayer").animation.IsPlaying("archerRunBow_Take 001") || UnityEngine.GameObject.Find("ArcherPlayer").animation.IsPlaying("archerCrouchBow_Take 001"))
+		if (GameObject.Find("ArcherPlayer").animation.IsPlaying("archerRunBow_Take 001") || GameObject.Find("ArcherPlayer").animation.IsPlaying("archerCrouchBow_Take 001"))
 		{
 			this.MainCamera.transform.localPosition = this.cameraArcherPositionold;
 		}
@@ -264,7 +264,7 @@ public class Handlerjs : MonoBehaviour
 	/// </summary>
 	public virtual void FireFalse()
 	{
-		(this.fireBtn.GetComponent(typeof(FireButton)) as FireButton).enabled = false;
+		this.fireBtn.GetComponent<FireButton>().enabled = false;
 	}
 
 	[NonSerialized]

@@ -41,24 +41,24 @@ public class moveThisAdvanced : MonoBehaviour
 		{
 			this.translationSpeedZ = 0f;
 		}
-		this.translationSpeedX += UnityEngine.Time.deltaTime * this.forceX;
-		this.translationSpeedY += UnityEngine.Time.deltaTime * this.forceY;
-		this.translationSpeedZ += UnityEngine.Time.deltaTime * this.forceZ;
+		this.translationSpeedX += Time.deltaTime * this.forceX;
+		this.translationSpeedY += Time.deltaTime * this.forceY;
+		this.translationSpeedZ += Time.deltaTime * this.forceZ;
 		// dampeningTime grows from the first frame and is never reset. Lerp clamps it to 1, so
 		// from one second on every speed is multiplied by dampening each frame. At t 0.5, speed 10
 		// and dampening 0.9 give 9.5.
-		this.dampeningTime += UnityEngine.Time.deltaTime;
+		this.dampeningTime += Time.deltaTime;
 		this.dampeningTargetAtNextSecond = this.translationSpeedX * this.dampening;
 		this.translationSpeedX = Mathf.Lerp(this.translationSpeedX, this.dampeningTargetAtNextSecond, this.dampeningTime);
 		this.dampeningTargetAtNextSecond = this.translationSpeedY * this.dampening;
 		this.translationSpeedY = Mathf.Lerp(this.translationSpeedY, this.dampeningTargetAtNextSecond, this.dampeningTime);
 		this.dampeningTargetAtNextSecond = this.translationSpeedZ * this.dampening;
 		this.translationSpeedZ = Mathf.Lerp(this.translationSpeedZ, this.dampeningTargetAtNextSecond, this.dampeningTime);
-		base.transform.Translate(new Vector3(this.translationSpeedX, this.translationSpeedY, this.translationSpeedZ) * UnityEngine.Time.deltaTime);
+		base.transform.Translate(new Vector3(this.translationSpeedX, this.translationSpeedY, this.translationSpeedZ) * Time.deltaTime);
 		// gravityAdd keeps accumulating. With gravity -10 the object falls at 20 units per second
 		// after 2 seconds, in world space whatever its rotation.
-		this.gravityAdd += this.gravity * UnityEngine.Time.deltaTime;
-		base.transform.Translate(new Vector3(0f, this.gravityAdd, 0f) * UnityEngine.Time.deltaTime, Space.World);
+		this.gravityAdd += this.gravity * Time.deltaTime;
+		base.transform.Translate(new Vector3(0f, this.gravityAdd, 0f) * Time.deltaTime, Space.World);
 	}
 
 	public float translationSpeedX;

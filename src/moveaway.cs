@@ -43,7 +43,7 @@ public class moveaway : MonoBehaviour {
     void Awake()
     {
         //get the charactercontroller
-        controller = (CharacterController)GetComponent(typeof(CharacterController));
+        controller = GetComponent<CharacterController>();
     }
 	
     /// <summary>

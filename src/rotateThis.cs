@@ -14,7 +14,7 @@ public class rotateThis : MonoBehaviour
 	{
 		// Speeds are degrees per second in local space. The default 90 turns a full circle about X
 		// every 4 seconds.
-		base.transform.Rotate(new Vector3(this.rotationSpeedX, this.rotationSpeedY, this.rotationSpeedZ) * UnityEngine.Time.deltaTime);
+		base.transform.Rotate(new Vector3(this.rotationSpeedX, this.rotationSpeedY, this.rotationSpeedZ) * Time.deltaTime);
 	}
 
 	public float rotationSpeedX;
