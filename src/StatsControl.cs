@@ -110,8 +110,8 @@ public class StatsControl : MonoBehaviour
             noOfEnemiesTotal = 20;
         }
 
-        // Reloads every per-weapon count from preferences. This makes the counts saved at line 73
-        // or 79 the ones that take effect, whatever lines 72 and 78 assigned before.
+        // Reloads every per-weapon count from preferences. This makes the "noOfArrows0" count saved
+        // above the one that takes effect, whatever the level checks assigned before.
         noOfArrows0 = PlayerPrefs.GetInt("noOfArrows0");
         noOfArrows1 = PlayerPrefs.GetInt("noOfArrows1");
         noOfArrows2 = PlayerPrefs.GetInt("noOfArrows2");
@@ -120,7 +120,7 @@ public class StatsControl : MonoBehaviour
         noOfArrows5 = PlayerPrefs.GetInt("noOfArrows5");
        
         // "ArrowPick" selects which per-weapon count becomes the live noOfArrows. A value outside
-        // 0 to 5 matches no branch, so noOfArrows keeps whatever lines 72 to 84 set.
+        // 0 to 5 matches no branch, so noOfArrows keeps whatever the level checks above set.
         if (PlayerPrefs.GetInt("ArrowPick") == 0)
         {
             noOfArrows = noOfArrows0;
@@ -211,9 +211,9 @@ public class StatsControl : MonoBehaviour
             enufPrctsDialog.SetActive(true);
             enfPrctce++;
         }
-        // Coin labels read from preferences, while the bundle label at line 192 uses noOfCoins.
-        // The two differ if prefs change without noOfCoins changing, for example after a reward at
-        // line 531.
+        // Coin labels read from preferences, while the bundle label at the top of Update uses
+        // noOfCoins. The two differ if prefs change without noOfCoins changing, for example after
+        // the "GetReward" coins below.
         coinsTextForStore.text = coinsText.text = PlayerPrefs.GetInt("totalCoins").ToString();
         if (Application.loadedLevel == 3 || Application.loadedLevel == 4 || Application.loadedLevel == 5 || Application.loadedLevel == 6 || Application.loadedLevel == 7 || Application.loadedLevel == 8 || Application.loadedLevel == 9 || Application.loadedLevel == 10)
             arrowsText.text = noOfArrows.ToString();
@@ -225,8 +225,8 @@ public class StatsControl : MonoBehaviour
         {
             int visibleAlpha = 1;
             Color storeColor = arrowsTextForStore.color;
-            float storeAlpha = storeColor.a = visibleAlpha;
-            Color appliedColor = arrowsTextForStore.color = storeColor;
+            storeColor.a = visibleAlpha;
+            arrowsTextForStore.color = storeColor;
 
             // Store.x picks the weapon whose count is shown. Outside level 2 the in-game arrow
             // label is overwritten too, so it follows the store selection while the store is open.
@@ -280,8 +280,8 @@ public class StatsControl : MonoBehaviour
         {
             int hiddenAlpha = 0;
             Color storeColor = arrowsTextForStore.color;
-            float storeAlpha = storeColor.a = hiddenAlpha;
-            Color appliedColor = arrowsTextForStore.color = storeColor;
+            storeColor.a = hiddenAlpha;
+            arrowsTextForStore.color = storeColor;
         }
         // Only levels 8 and 9 update the in-game health-kit label; elsewhere only the store copy
         // is written.
@@ -310,13 +310,13 @@ public class StatsControl : MonoBehaviour
                     // total.
                     float fadedAlpha = ten.color.a - 0.025f;
                     Color fadeColor = ten.color;
-                    float newAlpha = fadeColor.a = fadedAlpha;
-                    Color appliedColor = ten.color = fadeColor;
+                    fadeColor.a = fadedAlpha;
+                    ten.color = fadeColor;
 
                     float raisedY = ten.transform.position.y + 4;
                     Vector3 risePosition = ten.transform.position;
-                    float newY = risePosition.y = raisedY;
-                    Vector3 appliedPosition = ten.transform.position = risePosition;
+                    risePosition.y = raisedY;
+                    ten.transform.position = risePosition;
 
                 }
                 else
@@ -327,13 +327,13 @@ public class StatsControl : MonoBehaviour
                     isten = false;
                     int fullAlpha = 1;
                     Color resetColor = ten.color;
-                    float newAlpha = resetColor.a = fullAlpha;
-                    Color appliedColor = ten.color = resetColor;
+                    resetColor.a = fullAlpha;
+                    ten.color = resetColor;
 
                     int startY = 240;
                     Vector3 resetPosition = ten.transform.position;
-                    float newY = resetPosition.y = startY;
-                    Vector3 appliedPosition = ten.transform.position = resetPosition;
+                    resetPosition.y = startY;
+                    ten.transform.position = resetPosition;
                     ten.enabled = false;
                 }
             }
@@ -344,26 +344,26 @@ public class StatsControl : MonoBehaviour
                 {
                     float fadedAlpha = fifteen.color.a - 0.025f;
                     Color fadeColor = fifteen.color;
-                    float newAlpha = fadeColor.a = fadedAlpha;
-                    Color appliedColor = fifteen.color = fadeColor;
+                    fadeColor.a = fadedAlpha;
+                    fifteen.color = fadeColor;
 
                     float raisedY = fifteen.transform.position.y + 4;
                     Vector3 risePosition = fifteen.transform.position;
-                    float newY = risePosition.y = raisedY;
-                    Vector3 appliedPosition = fifteen.transform.position = risePosition;
+                    risePosition.y = raisedY;
+                    fifteen.transform.position = risePosition;
                 }
                 else
                 {
                     isfifteen = false;
                     int fullAlpha = 1;
                     Color resetColor = fifteen.color;
-                    float newAlpha = resetColor.a = fullAlpha;
-                    Color appliedColor = fifteen.color = resetColor;
+                    resetColor.a = fullAlpha;
+                    fifteen.color = resetColor;
 
                     int startY = 240;
                     Vector3 resetPosition = fifteen.transform.position;
-                    float newY = resetPosition.y = startY;
-                    Vector3 appliedPosition = fifteen.transform.position = resetPosition;
+                    resetPosition.y = startY;
+                    fifteen.transform.position = resetPosition;
                     fifteen.enabled = false;
                 }
             }
@@ -374,13 +374,13 @@ public class StatsControl : MonoBehaviour
                 {
                     float fadedAlpha = twenty.color.a - 0.025f;
                     Color fadeColor = twenty.color;
-                    float newAlpha = fadeColor.a = fadedAlpha;
-                    Color appliedColor = twenty.color = fadeColor;
+                    fadeColor.a = fadedAlpha;
+                    twenty.color = fadeColor;
 
                     float raisedY = twenty.transform.position.y + 4;
                     Vector3 risePosition = twenty.transform.position;
-                    float newY = risePosition.y = raisedY;
-                    Vector3 appliedPosition = twenty.transform.position = risePosition;
+                    risePosition.y = raisedY;
+                    twenty.transform.position = risePosition;
 
                 }
                 else
@@ -388,13 +388,13 @@ public class StatsControl : MonoBehaviour
                     istwenty = false;
                     int fullAlpha = 1;
                     Color resetColor = twenty.color;
-                    float newAlpha = resetColor.a = fullAlpha;
-                    Color appliedColor = twenty.color = resetColor;
+                    resetColor.a = fullAlpha;
+                    twenty.color = resetColor;
 
                     int startY = 240;
                     Vector3 resetPosition = twenty.transform.position;
-                    float newY = resetPosition.y = startY;
-                    Vector3 appliedPosition = twenty.transform.position = resetPosition;
+                    resetPosition.y = startY;
+                    twenty.transform.position = resetPosition;
                     twenty.enabled = false;
                 }
             }
@@ -405,26 +405,26 @@ public class StatsControl : MonoBehaviour
                 {
                     float fadedAlpha = twentyfive.color.a - 0.025f;
                     Color fadeColor = twentyfive.color;
-                    float newAlpha = fadeColor.a = fadedAlpha;
-                    Color appliedColor = twentyfive.color = fadeColor;
+                    fadeColor.a = fadedAlpha;
+                    twentyfive.color = fadeColor;
 
                     float raisedY = twentyfive.transform.position.y + 4;
                     Vector3 risePosition = twentyfive.transform.position;
-                    float newY = risePosition.y = raisedY;
-                    Vector3 appliedPosition = twentyfive.transform.position = risePosition;
+                    risePosition.y = raisedY;
+                    twentyfive.transform.position = risePosition;
                 }
                 else
                 {
                     istwentyfive = false;
                     int fullAlpha = 1;
                     Color resetColor = twentyfive.color;
-                    float newAlpha = resetColor.a = fullAlpha;
-                    Color appliedColor = twentyfive.color = resetColor;
+                    resetColor.a = fullAlpha;
+                    twentyfive.color = resetColor;
 
                     int startY = 240;
                     Vector3 resetPosition = twentyfive.transform.position;
-                    float newY = resetPosition.y = startY;
-                    Vector3 appliedPosition = twentyfive.transform.position = resetPosition;
+                    resetPosition.y = startY;
+                    twentyfive.transform.position = resetPosition;
                     twentyfive.enabled = false;
                 }
             }
@@ -435,26 +435,26 @@ public class StatsControl : MonoBehaviour
                 {
                     float fadedAlpha = thirty.color.a - 0.025f;
                     Color fadeColor = thirty.color;
-                    float newAlpha = fadeColor.a = fadedAlpha;
-                    Color appliedColor = thirty.color = fadeColor;
+                    fadeColor.a = fadedAlpha;
+                    thirty.color = fadeColor;
 
                     float raisedY = thirty.transform.position.y + 4;
                     Vector3 risePosition = thirty.transform.position;
-                    float newY = risePosition.y = raisedY;
-                    Vector3 appliedPosition = thirty.transform.position = risePosition;
+                    risePosition.y = raisedY;
+                    thirty.transform.position = risePosition;
                 }
                 else
                 {
                     isthirty = false;
                     int fullAlpha = 1;
                     Color resetColor = thirty.color;
-                    float newAlpha = resetColor.a = fullAlpha;
-                    Color appliedColor = thirty.color = resetColor;
+                    resetColor.a = fullAlpha;
+                    thirty.color = resetColor;
 
                     int startY = 240;
                     Vector3 resetPosition = thirty.transform.position;
-                    float newY = resetPosition.y = startY;
-                    Vector3 appliedPosition = thirty.transform.position = resetPosition;
+                    resetPosition.y = startY;
+                    thirty.transform.position = resetPosition;
                     thirty.enabled = false;
                 }
             }
@@ -467,16 +467,16 @@ public class StatsControl : MonoBehaviour
                 {
                     float fadedAlpha = missed.color.a - 0.025f;
                     Color fadeColor = missed.color;
-                    float newAlpha = fadeColor.a = fadedAlpha;
-                    Color appliedColor = missed.color = fadeColor;
+                    fadeColor.a = fadedAlpha;
+                    missed.color = fadeColor;
                 }
                 else
                 {
                     ismissed = false;
                     int fullAlpha = 1;
                     Color resetColor = missed.color;
-                    float newAlpha = resetColor.a = fullAlpha;
-                    Color appliedColor = missed.color = resetColor;
+                    resetColor.a = fullAlpha;
+                    missed.color = resetColor;
 
                     missed.enabled = false;
                 }
@@ -490,16 +490,16 @@ public class StatsControl : MonoBehaviour
                     // instead of 40.
                     float fadedAlpha = nicework.color.a - 0.015f;
                     Color fadeColor = nicework.color;
-                    float newAlpha = fadeColor.a = fadedAlpha;
-                    Color appliedColor = nicework.color = fadeColor;
+                    fadeColor.a = fadedAlpha;
+                    nicework.color = fadeColor;
                 }
                 else
                 {
                     isnicework = false;
                     int fullAlpha = 1;
                     Color resetColor = nicework.color;
-                    float newAlpha = resetColor.a = fullAlpha;
-                    Color appliedColor = nicework.color = resetColor;
+                    resetColor.a = fullAlpha;
+                    nicework.color = resetColor;
 
                     nicework.enabled = false;
                 }
@@ -511,16 +511,16 @@ public class StatsControl : MonoBehaviour
                 {
                     float fadedAlpha = greatshot.color.a - 0.025f;
                     Color fadeColor = greatshot.color;
-                    float newAlpha = fadeColor.a = fadedAlpha;
-                    Color appliedColor = greatshot.color = fadeColor;
+                    fadeColor.a = fadedAlpha;
+                    greatshot.color = fadeColor;
                 }
                 else
                 {
                     isgreatshot = false;
                     int fullAlpha = 1;
                     Color resetColor = greatshot.color;
-                    float newAlpha = resetColor.a = fullAlpha;
-                    Color appliedColor = greatshot.color = resetColor;
+                    resetColor.a = fullAlpha;
+                    greatshot.color = resetColor;
 
                     greatshot.enabled = false;
                 }
@@ -532,16 +532,16 @@ public class StatsControl : MonoBehaviour
                 {
                     float fadedAlpha = closed.color.a - 0.025f;
                     Color fadeColor = closed.color;
-                    float newAlpha = fadeColor.a = fadedAlpha;
-                    Color appliedColor = closed.color = fadeColor;
+                    fadeColor.a = fadedAlpha;
+                    closed.color = fadeColor;
                 }
                 else
                 {
                     isclosed = false;
                     int fullAlpha = 1;
                     Color resetColor = closed.color;
-                    float newAlpha = resetColor.a = fullAlpha;
-                    Color appliedColor = closed.color = resetColor;
+                    resetColor.a = fullAlpha;
+                    closed.color = resetColor;
 
                     closed.enabled = false;
                 }
@@ -604,8 +604,8 @@ public class StatsControl : MonoBehaviour
     }
 
     /// <summary>
-    /// Undoes the pause from line 195. It does not reset enfPrctce, so the dialog stays suppressed
-    /// for the rest of the scene.
+    /// Undoes the pause that Update sets when the dialog opens. It does not reset enfPrctce, so the
+    /// dialog stays suppressed for the rest of the scene.
     /// </summary>
     public virtual void enfPrctsHide()
     {
