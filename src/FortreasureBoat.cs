@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class FortreasureBoat : MonoBehaviour
 {
-	public FortreasureBoat()
-	{
-	}
-
 	public virtual void Start()
 	{
 		this.check = true;

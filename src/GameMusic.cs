@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class GameMusic : MonoBehaviour
 {
-	public GameMusic()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class GemTrigger : MonoBehaviour
 {
-	public GemTrigger()
-	{
-	}
-
 	public virtual void Start()
 	{
 		this.pickup.SetActive(false);

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class GemTrigger1 : MonoBehaviour
 {
-	public GemTrigger1()
-	{
-	}
-
 	public virtual void Start()
 	{
 		this.pickup.SetActive(false);

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class GemTrigger2 : MonoBehaviour
 {
-	public GemTrigger2()
-	{
-	}
-
 	public virtual void Start()
 	{
 		this.pickup.SetActive(false);

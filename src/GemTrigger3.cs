@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class GemTrigger3 : MonoBehaviour
 {
-	public GemTrigger3()
-	{
-	}
-
 	public virtual void Start()
 	{
 		this.pickup.SetActive(false);

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class GemTrigger4 : MonoBehaviour
 {
-	public GemTrigger4()
-	{
-	}
-
 	public virtual void Start()
 	{
 		this.pickup.SetActive(false);

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class Handlerjs : MonoBehaviour
 {
-	public Handlerjs()
-	{
-	}
-
 	/// <summary>
 	/// The fixed local camera offset is reapplied while running or crouching with the bow.
 	/// </summary>

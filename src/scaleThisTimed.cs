@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class scaleThisTimed : MonoBehaviour
 {
-	public scaleThisTimed()
-	{
-	}
-
 	public virtual void Update()
 	{
 	}
