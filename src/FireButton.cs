@@ -1033,7 +1033,7 @@ public class FireButton : MonoBehaviour {
 			if(!general)
 				PausePlayAnimation(animcheck);
 			else
-				PausePlayAnimatio(animcheck);
+				ResumePlayAnimation(animcheck);
 	}
 	
 	public virtual void  PausePlayAnimation ( Animation  animcheck  ){
@@ -1067,7 +1067,7 @@ public class FireButton : MonoBehaviour {
 				}
 			}
 	}
-	public virtual void  PausePlayAnimatio ( Animation  animcheck  ){
+	public virtual void  ResumePlayAnimation ( Animation  animcheck  ){
 		bool expected=true;
 		bool pending=true;
 			IEnumerator anim = animcheck.GetEnumerator();
@@ -1238,11 +1238,9 @@ public class FireButton : MonoBehaviour {
 			arrows[i].transform.parent = quiver; 
 			arrows[i].transform.localPosition = arrowsQuiverPosition[i]; 
 			
-			Vector3 temp = arrowsQuiverRotation[i];
-			
-			Quaternion temp1 = arrows[i].transform.localRotation;
-			temp1.eulerAngles = temp;
-			arrows[i].transform.localRotation = temp1;
+			Quaternion rotation = arrows[i].transform.localRotation;
+			rotation.eulerAngles = arrowsQuiverRotation[i];
+			arrows[i].transform.localRotation = rotation;
 		}
 	}
 	
