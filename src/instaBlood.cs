@@ -24,9 +24,7 @@ public class instaBlood : MonoBehaviour {
 		// drops can spawn.
 		if((GameObject.Find("ArcherPlayer").animation["hit1"].normalizedTime > 0.02F && GameObject.Find("ArcherPlayer").animation["hit1"].normalizedTime < 0.06F) || (GameObject.Find("ArcherPlayer").animation["die1"].normalizedTime > 0.02F && GameObject.Find("ArcherPlayer").animation["die1"].normalizedTime < 0.06F))
 		{
-			GameObject blood = null;
-			
-			blood = (GameObject)Instantiate(bloodPrefab, transform.position, transform.rotation);
+			GameObject blood = (GameObject)Instantiate(bloodPrefab, transform.position, transform.rotation);
 			
 			Destroy(blood, 1);
 		}
