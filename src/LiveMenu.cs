@@ -52,7 +52,7 @@ public class LiveMenu : MonoBehaviour
     public GameObject quitDialog;
 
     public bool viewCompleted;
-    public static bool adonce = new bool();
+    public static bool adonce = false;
 
     
 
