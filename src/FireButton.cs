@@ -1037,7 +1037,6 @@ public class FireButton : MonoBehaviour {
 	}
 	
 	public virtual void  PausePlayAnimation ( Animation  animcheck  ){
-		bool expected=true;
 		bool pending=true;
 			IEnumerator anim = animcheck.GetEnumerator();
 			while(anim.MoveNext())
@@ -1053,7 +1052,7 @@ public class FireButton : MonoBehaviour {
 				
 				// Only the first state with the matching name is paused. pending is cleared right
 				// after, so later states are skipped.
-				if(pending == expected)
+				if(pending)
 				{    
 					animationtoPlay.speed=0; // start bending backward and pause bow shoot animation	
 					SS4Cam=0;
@@ -1068,7 +1067,6 @@ public class FireButton : MonoBehaviour {
 			}
 	}
 	public virtual void  ResumePlayAnimation ( Animation  animcheck  ){
-		bool expected=true;
 		bool pending=true;
 			IEnumerator anim = animcheck.GetEnumerator();
 			while(anim.MoveNext())
@@ -1082,10 +1080,9 @@ public class FireButton : MonoBehaviour {
 				else if(enableHorse && animationtoPlay.name != "IdleHorseBowShoot")
 					continue;
 				
-				// pending starts equal to expected and is cleared after the first match. So only
-				// the first matching animation state is resumed and charged for, even if the
-				// enumerator yields more.
-				if(pending == expected)
+				// pending is cleared after the first match, so only the first matching animation
+				// state is resumed and charged for, even if the enumerator yields more.
+				if(pending)
 				{    
 					// Arrows are spent only outside level index 2 and only while the shared count
 					// is above zero. "ArrowPick" chooses which saved stock loses one arrow, and
@@ -1152,7 +1149,6 @@ public class FireButton : MonoBehaviour {
 			}
 	}
 	public virtual void  ReverseAnimation ( Animation  animcheck  ){
-		bool expected=true;
 		bool pending=true;
 		stickToScript.disabled =true;
 			IEnumerator anim = animcheck.GetEnumerator();
@@ -1167,7 +1163,7 @@ public class FireButton : MonoBehaviour {
 				else if(enableHorse && animationtoPlay.name != "IdleHorseBowShoot")
 					continue;
 				
-				if(pending == expected)
+				if(pending)
 				{    
 					// A speed of -1 plays the shot backward. SS4Cam mirrors the speed state: 0
 					// paused, 1 forward, -1 reverse.
