@@ -300,7 +300,7 @@ public class FireButton : MonoBehaviour {
 		}
 		
 		//get stickTo.js script to turn of/off bow string
-		stickToScript = (stickTo) bow.parent.Find("bowStringHand").GetComponent("stickTo");
+		stickToScript = bow.parent.Find("bowStringHand").GetComponent<stickTo>();
 
 		noWeaponSelected = false; 
 		swordSelected = false;
