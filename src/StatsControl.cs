@@ -110,8 +110,8 @@ public class StatsControl : MonoBehaviour
             noOfEnemiesTotal = 20;
         }
 
-        // Reloads every per-weapon count from preferences. This makes the "noOfArrows0" count saved
-        // above the one that takes effect, whatever the level checks assigned before.
+        // Reloads every per-weapon count from preferences. This makes the saved "noOfArrows0" count
+        // the one that takes effect, whatever the level checks assigned before.
         noOfArrows0 = PlayerPrefs.GetInt("noOfArrows0");
         noOfArrows1 = PlayerPrefs.GetInt("noOfArrows1");
         noOfArrows2 = PlayerPrefs.GetInt("noOfArrows2");
